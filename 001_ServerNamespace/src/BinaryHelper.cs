@@ -1,0 +1,9 @@
+using System.Security.Cryptography;
+using System.Xml.Serialization;
+
+/// <summary>
+/// Holds no members, so it adds nothing at runtime.
+/// </summary>
+public class BinaryHelper
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty helper class with no members.
+/// </summary>
+public class MathHelper
+{
+}

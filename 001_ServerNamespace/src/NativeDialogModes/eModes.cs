@@ -1,0 +1,12 @@
+namespace NativeDialogModes
+{
+    /// <summary>
+    /// The mode order sets each value: WEBVIEW_DIALOG_MODE is 0 and FAST_APP_SWITCH_SHARE_DIALOG is
+    /// 1.
+    /// </summary>
+    public enum eModes
+    {
+        WEBVIEW_DIALOG_MODE,
+        FAST_APP_SWITCH_SHARE_DIALOG,
+    };
+}

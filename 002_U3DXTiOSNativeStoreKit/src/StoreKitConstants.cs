@@ -1,0 +1,9 @@
+namespace U3DXT.iOS.Native.StoreKit {
+public static class StoreKitConstants {
+  /// <summary>
+  /// Domain string to compare against an NSError's domain when deciding whether the error codes
+  /// above apply.
+  /// </summary>
+  public const string SKErrorDomain = "SKErrorDomain";
+}
+}
