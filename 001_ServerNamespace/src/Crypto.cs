@@ -1,5 +1,4 @@
 using U3DXT.iOS.Native.Foundation;
-using U3DXT.Android.Native;
 
 /// <summary>
 /// Uses the iOS Foundation and Android native bindings; it has no members of its own.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ServerNamespace;
-using U3DXT.Android.Native;
 
 /// <summary>
 /// Test screen that drives social, purchase and prefab-instantiate calls, with a callback for each

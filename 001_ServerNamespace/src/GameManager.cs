@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using U3DXT.iOS.Native.Foundation;
 using U3DXT.iOS.Native.UIKit;
-using U3DXT.Android.Native;
-using SimpleJSON;
-using U3DXT.Utils.Hil;
 using ServerNamespace;
 
 /// <summary>

@@ -6,8 +6,9 @@ public enum IAPStore
 	WINDOWS_PHONE_8,
 	WINDOWS_8,
 	MAC_OS,
+	PhoneGap,
 	/// <summary>
-	/// TOTAL equals the number of stores (6) only while it stays the last value.
+	/// TOTAL equals the number of stores (7) only while it stays the last value.
 	/// </summary>
 	TOTAL
 }

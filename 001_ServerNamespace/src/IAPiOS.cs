@@ -5,7 +5,6 @@ using U3DXT.iOS.Native.Foundation;
 using U3DXT.iOS.IAP;
 using U3DXT.Core;
 using System;
-using GameLogic;
 
 /// <summary>
 /// IAP iOS. Utilizes a native iOS bind for IAP, and the IAPItem for game logic.

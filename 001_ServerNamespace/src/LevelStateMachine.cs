@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using U3DXT.Utils;
 using Facebook;
 using ServerNamespace;
 

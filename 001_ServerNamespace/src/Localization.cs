@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using U3DXT.Utils;
 
 /// <summary>
 /// Static string table, with the prefix naming the set that was loaded last.

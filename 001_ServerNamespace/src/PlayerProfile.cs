@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using U3DXT.iOS.Native.UIKit;
-using U3DXT.iAds;
-using SimpleJSON;
 using ServerNamespace;
 
 /// <summary>

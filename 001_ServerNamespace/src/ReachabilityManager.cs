@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using U3DXT.Utils;
-using U3DXT.Android.Native.Broadcasts;
-using U3DXT.Android.Native;
 
 /// <summary>
 /// Serializable, so Unity can store and show its public fields.

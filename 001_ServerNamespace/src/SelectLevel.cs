@@ -1,4 +1,3 @@
-using InneractiveAd;
 using UnityEngine;
 
 /// <summary>

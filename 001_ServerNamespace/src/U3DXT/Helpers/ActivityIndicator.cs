@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameLogic;
 using U3DXT.Core;
 using U3DXT.Helpers;
 using U3DXT.iOS.Native.Foundation;

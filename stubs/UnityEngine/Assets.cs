@@ -1,0 +1,194 @@
+// A stand-in for the Unity engine (part: assets and scene components: Texture, Texture2D, AudioClip, AudioSource,
+// TextAsset, Material, Mesh, MeshFilter, Renderer, TrailRenderer, TextMesh, ParticleSystem, Camera,
+// TouchScreenKeyboard), written from the game's calls. Not Unity's code. Nothing renders or sounds: a texture keeps
+// its PNG bytes, and a played sound is a line in EngineLoop.Lines.
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace UnityEngine
+{
+	public class Texture : Object
+	{
+		public virtual int width { get; protected set; }
+		public virtual int height { get; protected set; }
+	}
+
+	public class Texture2D : Texture
+	{
+		byte[] png;
+
+		public Texture2D(int width, int height)
+		{
+			this.width = width;
+			this.height = height;
+		}
+
+		// Takes PNG data only (size from its IHDR header); anything else is refused and leaves the texture as it was.
+		public bool LoadImage(byte[] data)
+		{
+			if (data == null || data.Length < 24 || !Png.HasSignature(data))
+				return false;
+			png = (byte[])data.Clone();
+			width = Png.ReadInt(data, 16);
+			height = Png.ReadInt(data, 20);
+			return true;
+		}
+
+		// The loaded PNG, or a blank (transparent) PNG of the texture's size.
+		public byte[] EncodeToPNG() => png != null ? (byte[])png.Clone() : Png.Blank(width, height);
+	}
+
+	// The PNG file format, as far as the stand-in needs it: the signature, the IHDR size, and a blank RGBA image.
+	static class Png
+	{
+		static readonly byte[] signature = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A };
+		static readonly uint[] crcTable = CrcTable();
+
+		internal static bool HasSignature(byte[] data)
+		{
+			for (int i = 0; i < signature.Length; i++)
+				if (data[i] != signature[i])
+					return false;
+			return data[12] == 'I' && data[13] == 'H' && data[14] == 'D' && data[15] == 'R';
+		}
+
+		internal static int ReadInt(byte[] b, int at) => (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3];
+
+		internal static byte[] Blank(int width, int height)
+		{
+			width = Math.Max(width, 1);
+			height = Math.Max(height, 1);
+			MemoryStream pixels = new MemoryStream();
+			using (ZLibStream z = new ZLibStream(pixels, CompressionLevel.Optimal, leaveOpen: true))
+			{
+				byte[] row = new byte[1 + width * 4]; // filter byte 0, then RGBA 0,0,0,0
+				for (int y = 0; y < height; y++)
+					z.Write(row, 0, row.Length);
+			}
+			byte[] ihdr = new byte[13];
+			WriteInt(ihdr, 0, width);
+			WriteInt(ihdr, 4, height);
+			ihdr[8] = 8; // bit depth
+			ihdr[9] = 6; // colour type RGBA
+			MemoryStream file = new MemoryStream();
+			file.Write(signature, 0, signature.Length);
+			Chunk(file, "IHDR", ihdr);
+			Chunk(file, "IDAT", pixels.ToArray());
+			Chunk(file, "IEND", new byte[0]);
+			return file.ToArray();
+		}
+
+		static void Chunk(Stream s, string type, byte[] data)
+		{
+			byte[] b = new byte[12 + data.Length];
+			WriteInt(b, 0, data.Length);
+			for (int i = 0; i < 4; i++)
+				b[4 + i] = (byte)type[i];
+			Array.Copy(data, 0, b, 8, data.Length);
+			uint crc = 0xFFFFFFFF;
+			for (int i = 4; i < 8 + data.Length; i++)
+				crc = crcTable[(crc ^ b[i]) & 0xFF] ^ (crc >> 8);
+			WriteInt(b, 8 + data.Length, (int)~crc);
+			s.Write(b, 0, b.Length);
+		}
+
+		static void WriteInt(byte[] b, int at, int v)
+		{
+			b[at] = (byte)(v >> 24);
+			b[at + 1] = (byte)(v >> 16);
+			b[at + 2] = (byte)(v >> 8);
+			b[at + 3] = (byte)v;
+		}
+
+		static uint[] CrcTable()
+		{
+			uint[] table = new uint[256];
+			for (uint n = 0; n < 256; n++)
+			{
+				uint c = n;
+				for (int k = 0; k < 8; k++)
+					c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
+				table[n] = c;
+			}
+			return table;
+		}
+	}
+
+	public sealed class AudioClip : Object
+	{
+		public int samples { get; private set; }
+		public int channels { get; private set; }
+		public int frequency { get; private set; }
+		public float length => frequency > 0 ? (float)samples / frequency : 0f;
+
+		// A silent clip of the given size (Unity's signature).
+		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) =>
+			new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
+	}
+
+	// Play logs "[sound] <clip> plays on <object>"; isPlaying holds for the clip's length in game time.
+	public sealed class AudioSource : Behaviour
+	{
+		double endTime;
+		bool playing;
+
+		public AudioClip clip;
+		public float volume = 1f;
+		public int priority = 128;
+		public bool loop;
+		public bool mute;
+
+		public bool isPlaying => playing && (loop || Time.timeD < endTime);
+
+		public void Play() => PlayDelayed(0f);
+
+		public void PlayDelayed(float delay)
+		{
+			if (clip == null)
+				return;
+			playing = true;
+			endTime = Time.timeD + delay + clip.length;
+			EngineLoop.Log("[sound] " + clip.name + " plays on " + name);
+		}
+
+		public void Stop() => playing = false;
+	}
+
+	public class TextAsset : Object
+	{
+		public TextAsset() : this("") { }
+		public TextAsset(string text) { this.text = text; }
+
+		public string text { get; }
+	}
+
+	public class Material : Object { }
+
+	public sealed class Mesh : Object { }
+
+	public sealed class MeshFilter : Component
+	{
+		public Mesh mesh { get; set; }
+		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled { get; set; } = true;
+		public Material material { get; set; }
+	}
+
+	public class TrailRenderer : Renderer { }
+
+	public sealed class TextMesh : Component
+	{
+		public string text { get; set; }
+	}
+
+	public sealed class ParticleSystem : Component { }
+
+	public sealed class Camera : Behaviour { }
+
+	public sealed class TouchScreenKeyboard { }
+}
