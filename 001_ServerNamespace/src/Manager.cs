@@ -47,6 +47,7 @@ public class Manager<T> : ManagedItem where T : ManagedItem
 
     private void Awake ()
 	{
+		instance = this;
 	}
 	
 	private void Start ()

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 #if UXP_INCLUDE
 
 using Facebook;
-using Facebook.MiniJSON;
 
 public class SocialFacebook : SocialItem {
 
@@ -160,7 +159,7 @@ public class SocialFacebook : SocialItem {
 				FBUtil.CheckEntityExistsInResultContains(result, out info, "email");
 				PlayerPrefs.SetString("email", (String)info["email"]);
 				PlayerPrefs.Save();
-				UXP.Logging.Log.Add("user_email_"+(String)info["email"],"Info");
+				LoggingController.LogAdd("user_email_"+(String)info["email"],"Info");
 			}
 		}
 		else {
@@ -347,6 +346,9 @@ public class SocialFacebook : SocialItem {
 					AddFriend(friend);
 			}
 
+			// Call the success function.
+			GetFriendsRequestSuccess(false);
+
 			// Start the fetching of textures.
 			StartCoroutine(GetFriendsPictures());
 		}
@@ -372,6 +374,9 @@ public class SocialFacebook : SocialItem {
 					throw new Exception(www.error);
 			}
 		}
+
+		// Call the download complete function.
+		GetFriendsRequestDLCompleted();
 	}
 	
 	//! Disconnects from Facebook.

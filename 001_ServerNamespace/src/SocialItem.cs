@@ -28,13 +28,16 @@ public partial class SocialItem : ManagedItem {
 	public SocialUserData m_userData;
 
 	//! Stores the information about the friends.
-	public Dictionary<string, SocialUserData> m_friendsData;
+	public Dictionary<string, SocialUserData> m_friendsData = new Dictionary<string, SocialUserData>();
 
 	//! DEBUG: Stores the information about the friends.
 	public List<SocialUserData> m_debugFriends;
 
 	//! DEBUG: Store the last refresh time.
 	public string m_debugLastRefresh;
+
+	// Store the last refresh time as a date.
+	private DateTime m_lastRefresh;
 
 	// Called when this item has been initialized.
 	private Action<SocialType> InitializeSuccess;
@@ -91,12 +94,16 @@ public partial class SocialItem : ManagedItem {
 		}
 	}
 
-	// Sets the last refresh date.
+	// Gets or sets the last refresh date.
 	public System.DateTime LastRefresh {
-		// Write-only. The stored text has a "Friend refresh: " prefix, which SetLastRefresh does
+		get {
+			return m_lastRefresh;
+		}
+		// The stored text has a "Friend refresh: " prefix, which SetLastRefresh does
 		// not add, so the saved format depends on which of the two was used.
 		set {
 			// Store the last refresh time.
+			m_lastRefresh = value;
 			m_debugLastRefresh = "Friend refresh: " + value.ToString();
 		}
 	}
@@ -104,17 +111,26 @@ public partial class SocialItem : ManagedItem {
 	//! Sets the last refresh date.
 	public void SetLastRefresh(DateTime date) {
 		// Stores the plain DateTime.ToString() text, so its format follows the current culture.
+		m_lastRefresh = date;
 		m_debugLastRefresh = date.ToString();
 	}
 
 	//! Function called when this social network manager has been initialized.
 	public void OnInitComplete() {
 		// Save the data.
-		ToXML ();
+		SocialController.Instance.ToXML ();
+	}
+
+	//! Called when the connection status of the network changes, after a login.
+	public void OnConnectionStatusChanged(string network) {
+		// Fetch the logged in user's info.
+		GetUserData();
 	}
 
 	//! Gets the user's info.
 	void GetUserData() {
+		GetCredentials();
+		GetAvatar();
 	}
 	
 	//! Initializes a SocialItem.

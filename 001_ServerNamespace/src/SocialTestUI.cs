@@ -25,10 +25,15 @@ public class SocialTestUI : MonoBehaviour {
 
 	//! Action called when connection to a social network is successful.
 	public void ConnectSuccess(SocialType type) {
+		foreach (SocialItem item in SocialController.Instance.m_items) {
+			if (item.m_type == type)
+				Debug.Log("ConnectSuccess(type:'"+type+"', id:'"+item.m_userData.m_id+"', name:'"+item.m_userData.m_playerName+"')");
+		}
 	}
 	
 	//! Action called when connection to a social network fails.
 	public void ConnectFail(SocialType type, string text) {
+		Debug.Log("ConnectFail(type:'"+type+"', text:'"+text+"')");
 	}
 
 	//! Action called when a publish activity is successful.
@@ -39,6 +44,7 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 
 	public void PublishSuccess(bool cancelled) {
+		Debug.Log("PublishSuccess(cancelled:'"+cancelled+"')");
 	}
 
 	//! Action called when a publish activity fails.
@@ -49,6 +55,7 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 	
 	public void PublishFail(string text) {
+		Debug.Log("PublishFail(text:'"+text+"')");
 	}
 
 	//! Action called when a sent request is successful.
@@ -60,6 +67,7 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 
 	public void RequestSuccess(bool cancelled, List<string> friends) {
+		Debug.Log("RequestSuccess(cancelled:'"+cancelled+"', friends:'"+string.Join(",", friends.ToArray())+"')");
 	}
 
 	//! Action called when a sent request fails.
@@ -70,6 +78,7 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 	
 	public void RequestFail(string text) {
+		Debug.Log("RequestFail(text:'"+text+"')");
 	}
 
 
@@ -81,6 +90,12 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 
 	public void GetFriendsSuccess(bool cancelled) {
+		string friends = "";
+		foreach (SocialItem item in SocialController.Instance.m_items) {
+			foreach (SocialUserData friend in item.m_friendsData.Values)
+				friends += (friends == "" ? "" : ",") + friend.m_id + " " + friend.m_playerName;
+		}
+		Debug.Log("GetFriendsSuccess(cancelled:'"+cancelled+"', friends:'"+friends+"')");
 	}
 
 	//! Action called when a getting friends request fails.
@@ -91,15 +106,16 @@ public class SocialTestUI : MonoBehaviour {
 	*/
 	
 	public void GetFriendsFail(string text) {
+		Debug.Log("GetFriendsFail(text:'"+text+"')");
 	}
 
 	//! Draws the UI.
 	void OnGUI() {
 		// Calculate the GUI positions based on screen size initially.
-		if (m_guiSkin.label.fontSize != Screen.width / 20) {
+		if (m_guiSkin.fontSize != Screen.width / 20) {
 			// Font size follows the screen width. For example, a 720 px width gives size 36. It is
 			// assigned only when it differs, to avoid touching the style every frame.
-			m_guiSkin.label.fontSize = Screen.width / 20;
+			m_guiSkin.fontSize = Screen.width / 20;
 		}
 
 		// Buttons stack downward by multiples of m_lineHeight. Offset posIndex+3 is skipped, so a
@@ -111,16 +127,16 @@ public class SocialTestUI : MonoBehaviour {
 		{
 			// Connect to Facebook.
 			if(SocialController.Instance.m_initManager)
-				SocialController.Instance.Connect(SocialType.FB, ConnectSuccess, ConnectFail);
+				SocialController.Instance.Connect(SocialType.FACEBOOK, ConnectSuccess, ConnectFail);
 			else
-				SocialController.Instance.Connect(SocialType.FB, ConnectSuccess, ConnectFail);
+				SocialController.Instance.Connect(SocialType.FACEBOOK, ConnectSuccess, ConnectFail);
 		}
 		
 		// Disconnect from Facebook.
 		if (GUI.Button(new Rect(0.0f, posIndex * m_lineHeight, Screen.width, m_lineHeight), "Disconnect Facebook", m_guiSkin))
 		{
 			// Disonnect from Facebook.
-			SocialController.Instance.Disconnect (SocialType.FB);
+			SocialController.Instance.Disconnect (SocialType.FACEBOOK);
 		}
 		
 		// Publish on user's Facebook feed.
@@ -128,9 +144,9 @@ public class SocialTestUI : MonoBehaviour {
 		{
 			// Publish in Facebook.
 			if(SocialController.Instance.m_initManager)
-				SocialController.Instance.PublishOnWall(SocialType.FB, m_publishData, PublishSuccess, PublishFail);
+				SocialController.Instance.PublishOnWall(SocialType.FACEBOOK, m_publishData, PublishSuccess, PublishFail);
 			else
-				SocialController.Instance.PublishOnWall(SocialType.FB, m_publishData);
+				SocialController.Instance.PublishOnWall(SocialType.FACEBOOK, m_publishData);
 		}
 		
 		// Send a request in Facebook.
@@ -138,9 +154,9 @@ public class SocialTestUI : MonoBehaviour {
 		{
 			// Send a request in Facebook.
 			if(SocialController.Instance.m_initManager)
-				SocialController.Instance.SendRequest(SocialType.FB, m_publishData, RequestSuccess, RequestFail);
+				SocialController.Instance.SendRequest(SocialType.FACEBOOK, m_publishData, RequestSuccess, RequestFail);
 			else
-				SocialController.Instance.SendRequest(SocialType.FB, m_publishData);
+				SocialController.Instance.SendRequest(SocialType.FACEBOOK, m_publishData);
 		}
 		
 		// Get friends from Facebook.
@@ -148,9 +164,9 @@ public class SocialTestUI : MonoBehaviour {
 		{
 			// Get friends from Facebook.
 			if(SocialController.Instance.m_initManager)
-				SocialController.Instance.GetFriendsRequest(SocialType.FB, GetFriendsSuccess, GetFriendsFail);
+				SocialController.Instance.GetFriendsRequest(SocialType.FACEBOOK, GetFriendsSuccess, GetFriendsFail);
 			else
-				SocialController.Instance.GetFriendsRequest(SocialType.FB);
+				SocialController.Instance.GetFriendsRequest(SocialType.FACEBOOK);
 		}
 	}
 }

@@ -15,7 +15,7 @@ public class SocialUserData {
 	public bool m_isNew;
 
 	//! Stores the social network type.
-	public SocialType m_type = SocialType.MAX;
+	public SocialType m_type = SocialType.NONE;
 
 	//! Stores the user's social ID.
 	public string m_id;
@@ -176,7 +176,7 @@ public class SocialUserData {
 	public void Clear() {
 		// Reset the data to the default parameters.
 		IsNew = true;
-		Type = SocialType.MAX;
+		Type = SocialType.NONE;
 		Id = "";
 		FirstName = "";
 		LastName = "";
@@ -205,7 +205,7 @@ public class SocialUserData {
 				IsNew = (field.InnerText == "False" ? false : true);
 			
 			else if (fieldName == "type")
-				Type = (SocialType)int.Parse(field.InnerText);
+				Type = (SocialType)Enum.Parse(typeof(SocialType), field.InnerText);
 			
 			else if (fieldName == "id")
 				Id = field.InnerText;

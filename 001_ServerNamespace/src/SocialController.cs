@@ -6,12 +6,22 @@ using System.Text;
 using System.Collections;
 using System.Collections.Generic;
 
-//! SocialManager class.
+//! SocialController class.
 /*!
 	This class manages the social item network.
 */
 
-public class SocialManager : Manager< SocialItem > {
+public class SocialController : Manager< SocialItem > {
+
+	//! The social controller of the scene, set when it wakes.
+	public static SocialController Instance {
+		get {
+			return (SocialController)instance;
+		}
+	}
+
+	//! Does the test UI hand its callbacks on to this manager?
+	public bool m_initManager = false;
 
 	//! Is the data loaded from XML?
 	private bool m_loadFromXML = true;
@@ -67,7 +77,7 @@ public class SocialManager : Manager< SocialItem > {
 		// Initialize the particular network if a specific type was provided.
 		if (type != SocialType.ALL) {
 			// Loop through each social network managed.
-			foreach (SocialItem socialNetwork in m_Items) {
+			foreach (SocialItem socialNetwork in m_items) {
 				if (socialNetwork.m_type == type && !socialNetwork.m_init) {
 					// Store the success callback from the social network.
 					socialNetwork.Initialize(InitializeSuccess);
@@ -81,7 +91,7 @@ public class SocialManager : Manager< SocialItem > {
 		// Otherwise initialize all of the networks in the list.
 		else {
 			// Loop through each social network managed that is not already initialized.
-			foreach (SocialItem socialNetwork in m_Items) {
+			foreach (SocialItem socialNetwork in m_items) {
 				if(!socialNetwork.m_init) {
 					// Store the success callback from the social network.
 					socialNetwork.Initialize(InitializeSuccess);
@@ -100,7 +110,7 @@ public class SocialManager : Manager< SocialItem > {
 	*/
 	
 	void InitializeSuccess(SocialType type) {
-		LoggingController.LogAdd("SocialManager [InitializeSuccess]","Init");
+		LoggingController.LogAdd("SocialController [InitializeSuccess]","Init");
 
 		// Call the manager callback function.
 		if (InitializeSuccessCallback != null) {
@@ -121,7 +131,7 @@ public class SocialManager : Manager< SocialItem > {
 	
 	public void Connect(SocialType type, Action<SocialType> success=null, Action<SocialType, string> failure=null) {
 		// Loop through each item.
-		foreach (SocialItem item in m_Items) {
+		foreach (SocialItem item in m_items) {
 			// Connect to the social network.
 			if (item.m_type == type) {
 				item.Connect(success, failure);
@@ -136,7 +146,7 @@ public class SocialManager : Manager< SocialItem > {
 	
 	public void Disconnect(SocialType type) {
 		// Loop through each item.
-		foreach (SocialItem item in m_Items) {
+		foreach (SocialItem item in m_items) {
 			// Disconnect from the social network.
 			if (item.m_type == type) {
 				item.Disconnect();
@@ -155,7 +165,7 @@ public class SocialManager : Manager< SocialItem > {
 	
 	public void PublishOnWall(SocialType type, SocialPublishData data, Action<bool> success=null, Action<string> failure=null) {
 		// Publish on every item found with the same type.
-		foreach (SocialItem socialItem in m_Items) {
+		foreach (SocialItem socialItem in m_items) {
 			if (socialItem.m_type == type) {
 				socialItem.PublishOnWall(data, success, failure);
 			}
@@ -173,7 +183,7 @@ public class SocialManager : Manager< SocialItem > {
 	
 	public void SendRequest(SocialType type, SocialPublishData data, Action<bool, List<string> > success=null, Action<string> failure=null) {
 		// Send a request to the user with the correct social type.
-		foreach (SocialItem socialItem in m_Items) {
+		foreach (SocialItem socialItem in m_items) {
 			if (socialItem.m_type == type) {
 				socialItem.SendRequest(data, success, failure);
 			}
@@ -190,7 +200,7 @@ public class SocialManager : Manager< SocialItem > {
 	
 	public void GetFriendsRequest(SocialType type, Action<bool> success=null, Action<string> failure=null, Action dlComplete=null) {
 		// Get the user's friends.
-		foreach (SocialItem socialItem in m_Items) {
+		foreach (SocialItem socialItem in m_items) {
 			if (socialItem.m_type == type && (DateTime.Now- socialItem.LastRefresh).TotalHours >= DataRefreshTimer) {
 				socialItem.GetFriendsRequest(success, failure, dlComplete);
 			}
@@ -213,7 +223,7 @@ public class SocialManager : Manager< SocialItem > {
 			writer.WriteStartDocument();
 
 			// Loop through each item.
-			foreach (SocialItem item in m_Items) {
+			foreach (SocialItem item in m_items) {
 				// Start the item.
 				writer.WriteStartElement("manager");
 				writer.WriteAttributeString("type", item.m_type.ToString());
@@ -387,7 +397,7 @@ public class SocialManager : Manager< SocialItem > {
 
 		// Save to XML file.
 		StreamWriter xmlWriter;
-		xmlWriter = new StreamWriter(Storage.Path + "/" + m_xmlFile);
+		xmlWriter = new StreamWriter(Storage.Path + "/" + m_xmlFile, false, Encoding.Unicode);
 		xmlWriter.Write(builder);
 		xmlWriter.Close();
 	}
