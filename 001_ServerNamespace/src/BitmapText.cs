@@ -31,6 +31,16 @@ public class BitmapText : MonoBehaviour {
 	public void RebuildText(bool isFullRebuild = false){
 	}
 
+	public void SetString(string newString){
+		text = newString;
+		RebuildText();
+	}
+
+	public void SetScale(float newScale){
+		uiScale = newScale;
+		RebuildText();
+	}
+
 	private void DestroyMeshes(){
 	}
 	/// <summary>

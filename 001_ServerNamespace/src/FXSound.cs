@@ -17,9 +17,9 @@ public class FXSound : GameSound {
 
 	// Plays this sound.
 	public void PlaySound () {
-		// Play the sound if a sound controller exists.
-		if (SoundController.Instance != null) {
-			SoundController.Instance.Play(this);
+		// Play the sound if a sound manager exists.
+		if (FXSoundManager.Instance != null) {
+			FXSoundManager.Instance.PlaySound(m_sound, m_delay, m_priority);
 		}
 	}
 }

@@ -12,6 +12,11 @@ public class FXSoundManager : SoundManager {
 	// Store a reference to itself.
 	private static FXSoundManager instance = null;
 
+	//! The instance set by SetInstance.
+	public static FXSoundManager Instance {
+		get { return instance; }
+	}
+
 	//! Sets this class as an instance so that it can be referenced.
 	public override void SetInstance() {
 		instance = this;

@@ -40,10 +40,7 @@ public class FakeSoundUI : MonoBehaviour {
 		// Buttons for each FX sound.
 		for (int i = 0; i < m_existingFXSounds.Count; i++) {
             if (GUILayout.Button(m_existingFXSounds[i])) {
-				// The cast and the lookup throw if the name is missing or the entry is not an
-				// FXSound.
-				FXSound sound = (FXSound)FXSoundController.Instance.m_soundList[m_existingFXSounds[i]];
-				sound.Play();
+				FXSoundManager.Instance.PlaySound(m_existingFXSounds[i]);
 			}
 		}
 
@@ -52,9 +49,7 @@ public class FakeSoundUI : MonoBehaviour {
 		// Buttons for each UI sound.
 		for (int i = 0; i < m_existingUISounds.Count; i++) {
             if (GUILayout.Button(m_existingUISounds[i])) {
-				// Same as above for UI sounds; the name must exist in UISoundController's list.
-				UISound sound = (UISound)UISoundController.Instance.m_soundList[m_existingUISounds[i]];
-				sound.Play();
+				UISoundManager.Instance.PlaySound(m_existingUISounds[i]);
 			}
 		}
 

@@ -10,5 +10,6 @@ public class SoundChannel : MonoBehaviour
 
 	void Awake()
 	{
+		audioSource = GetComponent<AudioSource>();
 	}
 }

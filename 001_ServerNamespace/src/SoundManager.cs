@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
@@ -30,6 +31,10 @@ public class SoundManager : MonoBehaviour
 	
 	void Awake()
 	{
+		SetInstance();
+		m_soundMap = new Dictionary<String, AudioClip>();
+		foreach (SoundItem item in m_audioClips)
+			m_soundMap[item.soundName] = item.soundFile;
 	}
 
     /// <summary>
@@ -37,6 +42,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public virtual void SetInstance()
     {
+        instance = this;
     }
 
 	void Start()
@@ -48,13 +54,46 @@ public class SoundManager : MonoBehaviour
 	/// </summary>
 	public void PlaySound(String name, float delay = 0.1f, int priority = -1)
 	{
+		StartCoroutine(PlayDelayedSound(name, delay, priority));
 	}
 
+	IEnumerator PlayDelayedSound(String name, float delay, int priority)
+	{
+		yield return new WaitForSeconds(delay);
+		PlayInstantSound(name, priority);
+	}
+
+    /// <summary>
+    /// Plays on a free channel, or else takes the channel of the lowest priority when that priority
+    /// is below this sound's.
+    /// </summary>
     void PlayInstantSound(String name, int priority)
     {
+        AudioClip clip;
+        if (!m_toggleSound || !m_soundMap.TryGetValue(name, out clip))
+            return;
+
+        SoundChannel channel = null;
+        foreach (SoundChannel candidate in m_soundChannels)
+        {
+            if (!candidate.audioSource.isPlaying)
+            {
+                channel = candidate;
+                break;
+            }
+            if (channel == null || candidate.soundPriority < channel.soundPriority)
+                channel = candidate;
+        }
+        if (channel == null || (channel.audioSource.isPlaying && channel.soundPriority >= priority))
+            return;
+
+        channel.soundPriority = priority;
+        channel.audioSource.clip = clip;
+        channel.audioSource.Play();
     }
 
 	public void ToggleSound(bool toggle)
 	{
+		m_toggleSound = toggle;
 	}
 }

@@ -23,8 +23,14 @@ public class UISoundManager : SoundManager
     /// </summary>
     private static UISoundManager instance = null;
 
+    public static UISoundManager Instance
+    {
+        get { return instance; }
+    }
+
     public override void SetInstance()
     {
+        instance = this;
     }
 
     /// <summary>
