@@ -52,6 +52,11 @@ public class SKPaymentQueue : Foundation.NSObject {
     private set;
   }
 
+  public static SKPaymentQueue DefaultQueue() {
+    string value_ = UP_SKPaymentQueue_defaultQueue();
+    return _iOSHelpers.CreateObject<SKPaymentQueue>(value_);
+  }
+
   public virtual object[] transactions {
     get {
       string valueRaw_ = UP_SKPaymentQueue_get_transactions(_uuid);

@@ -38,6 +38,7 @@ public class SKProductsRequest : SKRequest {
     // The native side allocates the object and returns its uuid, which is registered here so
     // callbacks can find this wrapper.
     var uuidString = UP_SKProductsRequest_alloc_initWithProductIdentifiers_(GetType().ToString(), _iOSHelpers.ObjsToUuidSep(productIdentifiers));
+    _uuid = uuidString;
     _iOSHelpers.AddObject(uuidString, this);
   }
 
