@@ -30,7 +30,8 @@ public class SocialFacebook : SocialItem {
 	}
 
 	void OnHideUnity(bool isGameShown) {
-		Sound.Pause(!isGameShown);
+		FXSoundManager.Instance.ToggleSound(isGameShown);
+		UISoundManager.Instance.ToggleSound(isGameShown);
 	}
 
 	//! Connects to Facebook.
