@@ -117,42 +117,27 @@ namespace UnityEngine
 
 	public sealed class AudioClip : Object
 	{
-		public int samples { get; private set; }
-		public int channels { get; private set; }
-		public int frequency { get; private set; }
-		public float length => frequency > 0 ? (float)samples / frequency : 0f;
+		public float length { get; private set; }
 
 		// A silent clip of the given size (Unity's signature).
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) =>
-			new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
+			new AudioClip { name = name, length = (float)lengthSamples / frequency };
 	}
 
 	// Play logs "[sound] <clip> plays on <object>"; isPlaying holds for the clip's length in game time.
 	public sealed class AudioSource : Behaviour
 	{
 		double endTime;
-		bool playing;
 
 		public AudioClip clip;
-		public float volume = 1f;
-		public int priority = 128;
-		public bool loop;
-		public bool mute;
 
-		public bool isPlaying => playing && (loop || Time.timeD < endTime);
+		public bool isPlaying => Time.timeD < endTime;
 
-		public void Play() => PlayDelayed(0f);
-
-		public void PlayDelayed(float delay)
+		public void Play()
 		{
-			if (clip == null)
-				return;
-			playing = true;
-			endTime = Time.timeD + delay + clip.length;
+			endTime = Time.timeD + clip.length;
 			EngineLoop.Log("[sound] " + clip.name + " plays on " + name);
 		}
-
-		public void Stop() => playing = false;
 	}
 
 	public class TextAsset : Object
@@ -167,24 +152,13 @@ namespace UnityEngine
 
 	public sealed class Mesh : Object { }
 
-	public sealed class MeshFilter : Component
-	{
-		public Mesh mesh { get; set; }
-		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
-	}
+	public sealed class MeshFilter : Component { }
 
-	public class Renderer : Component
-	{
-		public bool enabled { get; set; } = true;
-		public Material material { get; set; }
-	}
+	public class Renderer : Component { }
 
 	public class TrailRenderer : Renderer { }
 
-	public sealed class TextMesh : Component
-	{
-		public string text { get; set; }
-	}
+	public sealed class TextMesh : Component { }
 
 	public sealed class ParticleSystem : Component { }
 

@@ -59,11 +59,7 @@ namespace UnityEngine
 			Buttons.Clear();
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.live && b.started)
-				{
-					GUI.BeginPass();
 					Send(b, "OnGUI");
-					GUI.EndPass(b);
-				}
 		}
 
 		// Runs frames until no coroutine is alive (at least one frame, at most maxFrames). While a WWW is
@@ -82,8 +78,6 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			foreach (GameObject go in objects.ToArray())
-				go.DestroyObject(false);
 			objects.Clear();
 			running.Clear();
 			lock (Lines)
@@ -189,22 +183,7 @@ namespace UnityEngine
 				return www.isDone;
 			if (c.wait is Coroutine other)
 				return other.done;
-			if (c.wait is AsyncOperation op)
-				return op.isDone;
 			return true;
-		}
-
-		internal static void Stop(MonoBehaviour owner, Predicate<Coroutine> which)
-		{
-			foreach (Coroutine c in running.ToArray())
-				if (c.owner == owner && which(c))
-					End(c);
-		}
-
-		internal static void StopCoroutinesOf(MonoBehaviour owner, bool inactiveOnly)
-		{
-			if (!inactiveOnly || owner.gameObject == null || !owner.gameObject.activeInHierarchy)
-				Stop(owner, c => true);
 		}
 
 		// If every live coroutine waits (maybe through nested ones) on an unfinished WWW, block until one is done;

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public sealed class WWW : IDisposable
+	public sealed class WWW
 	{
 		static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseProxy = false }) { Timeout = TimeSpan.FromSeconds(10) };
 
@@ -21,8 +21,7 @@ namespace UnityEngine
 		Texture2D tex;
 
 		public WWW(string url) : this(url, null, null) { }
-		public WWW(string url, WWWForm form) : this(url, form.data, form.headers["Content-Type"]) { }
-		public WWW(string url, byte[] postData) : this(url, postData, "application/x-www-form-urlencoded") { }
+		public WWW(string url, WWWForm form) : this(url, form.data, "application/x-www-form-urlencoded") { }
 
 		WWW(string url, byte[] postData, string contentType)
 		{
@@ -81,9 +80,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static string EscapeURL(string s) => WebUtility.UrlEncode(s);
-
-		public void Dispose() { }
 	}
 
 	// Fields sent as application/x-www-form-urlencoded.
@@ -98,11 +94,6 @@ namespace UnityEngine
 			fields.Append(WebUtility.UrlEncode(fieldName)).Append('=').Append(WebUtility.UrlEncode(value ?? ""));
 		}
 
-		public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-
 		public byte[] data => Encoding.UTF8.GetBytes(fields.ToString());
-
-		public Dictionary<string, string> headers =>
-			new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
 	}
 }
