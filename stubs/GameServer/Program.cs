@@ -139,6 +139,11 @@ static class GameServer
 		string player = form["playerid"];
 		long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		void Add(string key, object value) => items.Add(new KeyValuePair<string, string>(key, value.ToString()));
+		void AddAll(Dictionary<string, long> sentAt)
+		{
+			foreach (KeyValuePair<string, long> entry in sentAt)
+				Add(entry.Key, entry.Value);
+		}
 		string[] friends = (form["friends"] ?? "").Split(',');
 		switch (action)
 		{
@@ -172,8 +177,7 @@ static class GameServer
 				Add("count", friends.Distinct().Count());
 				return Success;
 			case "GetHelpRequests":
-				foreach (KeyValuePair<string, long> request in For(helpRequests, player))
-					Add(request.Key, request.Value);
+				AddAll(For(helpRequests, player));
 				return Success;
 			case "SendHelp":
 				int helped = 0;
@@ -185,8 +189,7 @@ static class GameServer
 				Add("count", helped);
 				return Success;
 			case "GetHelp":
-				foreach (KeyValuePair<string, long> sent in For(help, player))
-					Add(sent.Key, sent.Value);
+				AddAll(For(help, player));
 				return Success;
 			case "DeleteHelp":
 				help.Remove(player);
@@ -224,16 +227,6 @@ static class GameServer
 
 	static string Md5(string text) => Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(text)));
 
-	// CRC32 (reflected, 0xEDB88320) bit by bit, apart from the game's table-driven one.
-	static uint Crc32(string text)
-	{
-		uint crc = 0xFFFFFFFF;
-		foreach (byte b in Encoding.UTF8.GetBytes(text))
-		{
-			crc ^= b;
-			for (int k = 0; k < 8; k++)
-				crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-		}
-		return ~crc;
-	}
+	// CRC32 from System.IO.Hashing, apart from the game's own.
+	static uint Crc32(string text) => System.IO.Hashing.Crc32.HashToUInt32(Encoding.UTF8.GetBytes(text));
 }

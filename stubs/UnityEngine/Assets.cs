@@ -3,8 +3,10 @@
 // TouchScreenKeyboard), written from the game's calls. Not Unity's code. Nothing renders or sounds: a texture keeps
 // its PNG bytes, and a played sound is a line in EngineLoop.Lines.
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using System.IO.Compression;
+using System.IO.Hashing;
 
 namespace UnityEngine
 {
@@ -30,8 +32,8 @@ namespace UnityEngine
 			if (data == null || data.Length < 24 || !Png.HasSignature(data))
 				return false;
 			png = (byte[])data.Clone();
-			width = Png.ReadInt(data, 16);
-			height = Png.ReadInt(data, 20);
+			width = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
+			height = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
 			return true;
 		}
 
@@ -43,7 +45,6 @@ namespace UnityEngine
 	static class Png
 	{
 		static readonly byte[] signature = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A };
-		static readonly uint[] crcTable = CrcTable();
 
 		internal static bool HasSignature(byte[] data)
 		{
@@ -52,8 +53,6 @@ namespace UnityEngine
 					return false;
 			return data[12] == 'I' && data[13] == 'H' && data[14] == 'D' && data[15] == 'R';
 		}
-
-		internal static int ReadInt(byte[] b, int at) => (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3];
 
 		internal static byte[] Blank(int width, int height)
 		{
@@ -67,8 +66,8 @@ namespace UnityEngine
 					z.Write(row, 0, row.Length);
 			}
 			byte[] ihdr = new byte[13];
-			WriteInt(ihdr, 0, width);
-			WriteInt(ihdr, 4, height);
+			BinaryPrimitives.WriteInt32BigEndian(ihdr, width);
+			BinaryPrimitives.WriteInt32BigEndian(ihdr.AsSpan(4), height);
 			ihdr[8] = 8; // bit depth
 			ihdr[9] = 6; // colour type RGBA
 			MemoryStream file = new MemoryStream();
@@ -82,36 +81,12 @@ namespace UnityEngine
 		static void Chunk(Stream s, string type, byte[] data)
 		{
 			byte[] b = new byte[12 + data.Length];
-			WriteInt(b, 0, data.Length);
+			BinaryPrimitives.WriteInt32BigEndian(b, data.Length);
 			for (int i = 0; i < 4; i++)
 				b[4 + i] = (byte)type[i];
 			Array.Copy(data, 0, b, 8, data.Length);
-			uint crc = 0xFFFFFFFF;
-			for (int i = 4; i < 8 + data.Length; i++)
-				crc = crcTable[(crc ^ b[i]) & 0xFF] ^ (crc >> 8);
-			WriteInt(b, 8 + data.Length, (int)~crc);
+			BinaryPrimitives.WriteUInt32BigEndian(b.AsSpan(8 + data.Length), Crc32.HashToUInt32(b.AsSpan(4, 4 + data.Length)));
 			s.Write(b, 0, b.Length);
-		}
-
-		static void WriteInt(byte[] b, int at, int v)
-		{
-			b[at] = (byte)(v >> 24);
-			b[at + 1] = (byte)(v >> 16);
-			b[at + 2] = (byte)(v >> 8);
-			b[at + 3] = (byte)v;
-		}
-
-		static uint[] CrcTable()
-		{
-			uint[] table = new uint[256];
-			for (uint n = 0; n < 256; n++)
-			{
-				uint c = n;
-				for (int k = 0; k < 8; k++)
-					c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
-				table[n] = c;
-			}
-			return table;
 		}
 	}
 
