@@ -39,6 +39,9 @@ public class SocialController : Manager< SocialItem > {
 	// Called when this manager is initialized with a failure.
 	private Action <string> InitializeFailCallback;
 
+	// The type that the last initialization was asked for.
+	private SocialType m_initType;
+
 	//! Set to load from XML.
 	public bool LoadFromXML {
 		set {
@@ -66,6 +69,7 @@ public class SocialController : Manager< SocialItem > {
 	
 	public void Initialize(SocialType type=SocialType.ALL, Action< SocialType, bool > success=null, Action<string> failure=null) {
 		bool found = false;
+		m_initType = type;
 		
 		// Store the callbacks.
 		if (success != null)
@@ -102,6 +106,12 @@ public class SocialController : Manager< SocialItem > {
 			if(!found && InitializeFailCallback != null)
 				InitializeFailCallback("All social networks are already initialized");
 		}
+
+		// Reset the callback functions after a failure.
+		if (!found) {
+			InitializeSuccessCallback = null;
+			InitializeFailCallback = null;
+		}
 	}
 
 	//! Called when a social network item is successfully initialized.
@@ -115,6 +125,14 @@ public class SocialController : Manager< SocialItem > {
 		// Call the manager callback function.
 		if (InitializeSuccessCallback != null) {
 			InitializeSuccessCallback(type, true);
+		}
+
+		// Keep the callback functions while other networks of an initialization of all are not initialized yet.
+		if (m_initType == SocialType.ALL) {
+			foreach (SocialItem socialNetwork in m_items) {
+				if (socialNetwork.m_type != type && !socialNetwork.m_init)
+					return;
+			}
 		}
 
 		// Reset the callback functions.
@@ -221,6 +239,9 @@ public class SocialController : Manager< SocialItem > {
 		using (XmlWriter writer = XmlWriter.Create(builder, settings)) {
 			// Start the document.
 			writer.WriteStartDocument();
+
+			// Start the root element, which holds every item.
+			writer.WriteStartElement("social");
 
 			// Loop through each item.
 			foreach (SocialItem item in m_items) {
@@ -391,7 +412,8 @@ public class SocialController : Manager< SocialItem > {
 				writer.WriteEndElement();
 			}
 
-			// End the document.
+			// End the root element and the document.
+			writer.WriteEndElement();
 			writer.WriteEndDocument();
 		}
 

@@ -70,6 +70,9 @@ public class SocialFacebook : SocialItem {
 			if (callback != null) {
 				// Check the result.
 				if (result != null && result.Error == null) {
+					// Already logged in: fetch the user's info and report the connection.
+					OnConnectionStatusChanged ("facebook");
+					ConnectSuccess();
 					callback();
 				}
 				else {
@@ -372,7 +375,7 @@ public class SocialFacebook : SocialItem {
 				if(www.error == null)
 					userData.Value.Picture = www.texture;
 				else
-					throw new Exception(www.error);
+					Debug.LogError(www.error);
 			}
 		}
 
@@ -384,6 +387,7 @@ public class SocialFacebook : SocialItem {
 	public override void Disconnect() {
 		// Log out.
 		FB.Logout();
+		m_connected = false;
 	}
 }
 

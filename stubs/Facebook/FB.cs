@@ -169,11 +169,13 @@ public static class FB
 	static object Permissions() =>
 		new { data = scope.Split(',').Select(p => new { permission = p, status = "granted" }) };
 
+	// Answers the error when nobody is logged in (once: a login made by that callback doesn't count for this call).
 	static bool LoggedIn(FacebookDelegate callback)
 	{
-		if (!loggedIn && callback != null)
-			callback(Error("An active access token must be used to query information about the current user."));
-		return loggedIn;
+		if (loggedIn)
+			return true;
+		callback?.Invoke(Error("An active access token must be used to query information about the current user."));
+		return false;
 	}
 
 	static bool Failed(FacebookDelegate callback)

@@ -32,6 +32,14 @@ public class SocialTests
 	static void AssertLogged(string text) =>
 		Assert.Contains(EngineLoop.Lines, l => l.Contains(text));
 
+	// A second network beside Facebook, as a scene may hold.
+	void AddTwitter()
+	{
+		SocialItem twitter = controller.gameObject.AddComponent<SocialItem>();
+		twitter.m_type = SocialType.TWITTER;
+		controller.m_items.Add(twitter);
+	}
+
 	[Fact]
 	public void ConnectLogsInAndFetchesTheUsersIdNameEmailAndAvatar()
 	{
@@ -46,11 +54,21 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void ConnectWithAValidSessionReportsTheUser()
+	{
+		FB.Login("public_profile,email", null);
+		Click("Connect Facebook");
+		AssertLogged("ConnectSuccess(type:'FACEBOOK', id:'100001', name:'Alex')");
+		Assert.True(facebook.m_connected);
+	}
+
+	[Fact]
 	public void DisconnectForgetsTheLogin()
 	{
 		Click("Connect Facebook");
 		Click("Disconnect Facebook");
 		AssertLogged("[facebook] Alex Sample logged out");
+		Assert.False(facebook.m_connected);
 		Click("Publish on Facebook feed");
 		AssertLogged("PublishFail(text:'PublishOnWall')");
 	}
@@ -87,6 +105,18 @@ public class SocialTests
 		}
 	}
 
+	[Fact]
+	public void AFriendsPictureThatFailsLeavesTheOthersToDownload()
+	{
+		Click("Connect Facebook");
+		facebook.AddFriend(new SocialUserData { m_id = "1", m_pictureURL = "http://127.0.0.1:1/1.png" });
+		bool downloaded = false;
+		facebook.GetFriendsRequest(null, null, () => downloaded = true);
+		EngineLoop.RunUntilIdle();
+		Assert.True(downloaded);
+		Assert.Equal(50, facebook.m_friendsData["100004"].m_picture.width);
+	}
+
 	[Theory]
 	[InlineData("Connect Facebook", "ConnectFail(type:'FACEBOOK', text:'Login')")]
 	[InlineData("Publish on Facebook feed", "PublishFail(text:'PublishOnWall')")]
@@ -105,15 +135,16 @@ public class SocialTests
 	[Fact]
 	public void InitializeOnceThenReportsNothingLeft()
 	{
+		AddTwitter();
 		List<string> results = new List<string>();
 		controller.Initialize(SocialType.ALL, (t, ok) => results.Add(t + " " + ok), results.Add);
 		controller.Initialize(SocialType.ALL, null, results.Add);
-		// A failure does not reset the failure callback: it is called again.
+		// A failure resets the callbacks: they are not called again.
 		controller.Initialize(SocialType.FACEBOOK);
 		Assert.Equal(new[] {
 			"FACEBOOK True",
-			"All social networks are already initialized",
-			"Social network type does not exist or has already been initialized: FACEBOOK" }, results);
+			"TWITTER True",
+			"All social networks are already initialized" }, results);
 		AssertLogged("[Init] SocialController [InitializeSuccess]");
 	}
 
@@ -140,14 +171,15 @@ public class SocialTests
 		facebook.m_userData.Type = SocialType.FACEBOOK;
 		Click("Connect Facebook");
 		Click("Get friends from Facebook");
+		AddTwitter();
 		facebook.OnInitComplete();
 
 		XmlDocument xml = new XmlDocument();
 		xml.Load(Path.Combine(Storage.Path, "social.xml"));
-		Assert.Equal("FACEBOOK", xml.SelectSingleNode("/manager/@type").Value);
-		Assert.Equal(2, xml.SelectNodes("/manager/friend_data").Count);
+		Assert.Equal(new[] { "FACEBOOK", "TWITTER" }, xml.SelectNodes("/social/manager/@type").Cast<XmlNode>().Select(n => n.Value));
+		Assert.Equal(2, xml.SelectNodes("/social/manager/friend_data").Count);
 		SocialUserData user = new SocialUserData();
-		user.FromXML(xml.SelectNodes("/manager/user_data/field"));
+		user.FromXML(xml.SelectNodes("/social/manager/user_data/field"));
 		Assert.Equal(SocialType.FACEBOOK, user.m_type);
 		Assert.Equal(new[] { "100001", "Alex", facebook.m_userData.m_localPictureURL },
 			new[] { user.m_id, user.m_playerName, user.m_pictureURL });
