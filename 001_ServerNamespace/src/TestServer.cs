@@ -95,6 +95,8 @@ public class TestServer : MonoBehaviour {
 	void OnGUI() {
 		// The button is used only as a read-only text box. Its click result is ignored.
 		GUI.Button(debugResultsInfoRect, debugResultsInfo);
+		// The connection information is shown the same way.
+		GUI.Button(debugConnectionInfoRect, debugConnectionInfo);
 
 		// Determine which environment is being used.
 		switch(Server.Connection.Environment)
@@ -254,8 +256,8 @@ public class TestServer : MonoBehaviour {
 		}
 		
 		debugConnectionInfo = ("Connect Status: "+cs+", Data Status: "+ts+"\n");
-		// When info is present it replaces the status line instead of being added to it.
-		if(connectionInfo!="") debugConnectionInfo = ("Info: "+connectionInfo+"\n");
+		// When info is present it is added to the status line.
+		if(connectionInfo!="") debugConnectionInfo += ("Info: "+connectionInfo+"\n");
 	}
 
 	// Call back area for CRC32/MD5 test.

@@ -97,6 +97,7 @@ public class ServerTests : IClassFixture<GameServerFixture>
 			if (label == "Get Friend's Public Data")
 				friends = EngineLoop.Buttons[0];
 		}
+		Assert.Contains("Connect Status: Success, Data Status: Success\n", EngineLoop.Buttons);
 		string saved = EngineLoop.Lines.Find(l => l.StartsWith("GetGameDataSuccess"));
 		Assert.Matches(@"^GetGameDataSuccess\(result:'\{""playerid"":""x1"",""pmood5"":""1"",""pmood4"":""2""\}', dateLastSaved:'\d{10}'\)$", saved);
 		Assert.Contains(EngineLoop.Lines, l => l.StartsWith("GetGameDataSuccess(result:'{\"pname\":\"Sam\""));
