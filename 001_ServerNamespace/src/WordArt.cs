@@ -109,7 +109,7 @@ public class WordArt : MonoBehaviour
 													  -23.6f * UI.uiScale * currentScale, 
 													  left.localPosition.z);
 		
-		rightText.transform.localPosition = new Vector3(-27.7f * UI.uiScale * currentScale, 
+		rightText.transform.localPosition = new Vector3(-27.7f * UI.uiScale * currentScale + rCorr, 
 													   -23.6f * UI.uiScale * currentScale, 
 													   left.localPosition.z);
 		
