@@ -28,9 +28,15 @@ public class SKStoreProductViewController : UIViewController {
   }
 
   public virtual void LoadProduct(Dictionary<object,object> parameters, Action<bool,Foundation.NSError> block) {
-    // Only the callback's method name and declaring type cross to native code, joined by "|"; the
-    // callback's target object is not passed, and block must not be null.
-    UP_SKStoreProductViewController_loadProductWithParameters_completionBlock_(_uuid, _iOSHelpers.ObjsToMapKeyValueSep(parameters), block.Method.Name + "|" + block.Method.DeclaringType.FullName);
+    // The callback's method name and declaring type cross to native code, joined by "|", then the key
+    // under which its target object is registered, if it has one; block must not be null.
+    var target = "";
+    if (block.Target != null) {
+      target = _uuid + "_completionBlock";
+      _iOSHelpers.AddObject(target, block.Target);
+      target = "|" + target;
+    }
+    UP_SKStoreProductViewController_loadProductWithParameters_completionBlock_(_uuid, _iOSHelpers.ObjsToMapKeyValueSep(parameters), block.Method.Name + "|" + block.Method.DeclaringType.FullName + target);
   }
 
   internal class _SKStoreProductViewControllerDelegate : SKStoreProductViewControllerDelegate {

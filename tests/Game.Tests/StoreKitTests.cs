@@ -257,5 +257,10 @@ public class StoreKitTests
 		page.LoadProduct(new Dictionary<object, object> { { SKStoreProductViewController.SKStoreProductParameterITunesItemIdentifier, "coins" } }, PageLoaded);
 		StoreKitStandIn.RunPending();
 		Assert.Equal(new[] { "loaded", "closed", "not loaded: StoreProductNotAvailable" }, pageResults);
+		// A completion on an instance (here a lambda's closure) is called on it.
+		List<string> local = new List<string>();
+		page.LoadProduct(new Dictionary<object, object> { { SKStoreProductViewController.SKStoreProductParameterITunesItemIdentifier, 42 } }, (loaded, error) => local.Add("loaded " + loaded));
+		StoreKitStandIn.RunPending();
+		Assert.Equal(new[] { "loaded True" }, local);
 	}
 }
