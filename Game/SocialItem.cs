@@ -74,7 +74,7 @@ public partial class SocialItem : ManagedItem {
 
 	//! Set to load from XML.
 	public bool LoadFromXML {
-		// Write-only. This only records the flag; nothing shown here reads m_loadFromXML.
+		// Write-only. This only records the flag; nothing reads m_loadFromXML.
 		set {
 			m_loadFromXML = value;
 		}

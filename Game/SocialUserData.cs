@@ -316,7 +316,7 @@ public class SocialUserData {
 			// Picture url doesn't match local url.
 			if(m_pictureURL != "http://graph.facebook.com/"+m_id+"/picture?width=70&height=70"){
 				FBUtil.DownloadCoroutine(m_pictureURL,result=>{
-					Texture2D texture = ((Texture2D)result.Texture as Texture2D);
+					Texture2D texture = result.Texture;
 
 					// Set the picture.
 					Picture = texture;

@@ -319,7 +319,7 @@ public class TestServer : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Logs under the RequestRefund name; nothing shown here passes this method anywhere.
+	/// Logs under the RequestRefund name; nothing passes this method anywhere.
 	/// </summary>
 	private void ValidateRefundSuccess(byte resourceType, string value) {
 		Debug.Log("RequestRefundSuccess(value:'"+value+"')");
