@@ -46,7 +46,7 @@ public class BeelineAnalytics : MonoBehaviour {
 	private static extern void notifyAppActivated();
 
 	[DllImport("__Internal")]
-	private static extern void recordSessionStart(int LevelData, int premiumCurrency, int basicCurrency);
+	private static extern void recordSessionStart(int level, int premiumCurrency, int basicCurrency);
 
 	/// <summary>
 	/// Returned as IntPtr, not string, so the marshaller does not try to free the native buffer;

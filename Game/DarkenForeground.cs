@@ -16,7 +16,7 @@ public class DarkenForeground : MonoBehaviour {
 	/// <summary>
 	/// Unity passes true on going to the background and false on return.
 	/// </summary>
-	private void OnApplicationPause(bool result){
+	private void OnApplicationPause(bool paused){
 		
 	}
 

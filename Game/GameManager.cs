@@ -283,7 +283,7 @@ public class GameManager : Manager<ManagedItem>
     {
     }
     
-    private void SetFabebookItemsEnabled(bool enabled)
+    private void SetFacebookItemsEnabled(bool enabled)
     {
     }
     	
@@ -357,9 +357,9 @@ public class GameManager : Manager<ManagedItem>
 	}
 			
 	/// <summary>
-	/// The list parameter holds the chosen friend IDs despite its name.
+	/// The list parameter holds the chosen friend IDs.
 	/// </summary>
-	private void SendRequestSuccess (bool cancelled, List<string> GetFriendsRequestFail)
+	private void SendRequestSuccess (bool cancelled, List<string> friends)
 	{
 	}
 

@@ -18,7 +18,7 @@ public class ImportFNT : MonoBehaviour{
   	public int size; // Font Size
   	private bool bold;
   	private bool italic;
-  	private string chasrset;
+  	private string charset;
   	private bool unicode;
   	private int stretchH;
   	private bool smooth;

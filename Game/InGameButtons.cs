@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The in-game buttons and their store items. Their code is not in this part of the game.
+/// The in-game buttons and their store items.
 /// </summary>
 public class InGameButtons : MonoBehaviour
 {

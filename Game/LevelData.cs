@@ -1,5 +1,5 @@
 /// <summary>
-/// The data of one level. Its members are not in this part of the game.
+/// The data of one level.
 /// </summary>
 public class LevelData
 {

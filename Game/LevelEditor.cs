@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The level editor. Its code is not in this part of the game.
+/// The level editor.
 /// </summary>
 public class LevelEditor : MonoBehaviour
 {

@@ -302,11 +302,11 @@ public class LevelStateMachine : MonoBehaviour
     {
     }
         
-    public void EnableMusic(bool result)
+    public void EnableMusic(bool enable)
     {
     }
     
-    public void PauseMusic(bool result)
+    public void PauseMusic(bool pause)
     {
     }
     
@@ -326,7 +326,7 @@ public class LevelStateMachine : MonoBehaviour
     {
     }
 
-    private void OnApplicationPause(bool result)
+    private void OnApplicationPause(bool paused)
     {
     }
 
@@ -386,7 +386,7 @@ public class LevelStateMachine : MonoBehaviour
     {
     }
 
-    public void Pause(bool result)
+    public void Pause(bool pause)
     {
     }
 

@@ -52,7 +52,7 @@ public class MainMenu : MonoBehaviour
     {
     }                 
 
-    private void EnableDefault(bool result)
+    private void EnableDefault(bool enable)
     {
     }
     

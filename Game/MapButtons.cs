@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The map screen's buttons. Their code is not in this part of the game.
+/// The map screen's buttons.
 /// </summary>
 public class MapButtons : MonoBehaviour
 {

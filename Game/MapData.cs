@@ -60,15 +60,15 @@ public class MapData : MonoBehaviour
 	{
 	}
 
-	public void HideMap(bool result)
+	public void HideMap(bool hide)
 	{
 	}
 
-	public void HidePath(bool result)
+	public void HidePath(bool hide)
 	{
 	}
 
-	public void HideCharacter(bool result)
+	public void HideCharacter(bool hide)
 	{
 	}
 

@@ -48,15 +48,15 @@ public class MapUI : MonoBehaviour
 
 	//state changers
 
-	public void EnablePauseMenu(bool result)
+	public void EnablePauseMenu(bool enable)
 	{
 	}
 
-	public void EnablePopup(bool result)
+	public void EnablePopup(bool enable)
 	{
 	}
 
-	public void EnableExitGame(bool result)
+	public void EnableExitGame(bool enable)
 	{
 	}
 

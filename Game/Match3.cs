@@ -3,8 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Board controller whose grid is two parallel 2D arrays, one for candies and one for masks. Every
-/// method body here is empty.
+/// Board controller whose grid is two parallel 2D arrays, one for candies and one for masks.
 /// </summary>
 public class Match3 : MonoBehaviour
 {
@@ -95,7 +94,7 @@ public class Match3 : MonoBehaviour
 		}
 	}
 
-	public void SetIsClearAll(bool result)
+	public void SetIsClearAll(bool isClearAll)
 	{
 	}
 
@@ -345,7 +344,7 @@ public class Match3 : MonoBehaviour
 	{
 	}
 
-	public void PauseSlowBot(bool result)
+	public void PauseSlowBot(bool pause)
 	{
 	}
 
@@ -721,11 +720,11 @@ public class Match3 : MonoBehaviour
 	{
 	}
 
-	public void EnableInput(bool result)
+	public void EnableInput(bool enable)
 	{
 	}
 
-	public void EnableInput(bool result, bool newIsEditorGame)
+	public void EnableInput(bool enable, bool newIsEditorGame)
 	{
 	}
 
@@ -1105,11 +1104,11 @@ public class Match3 : MonoBehaviour
 	{
 	}
 	
-	public void DebugCheatMode1(bool result)
+	public void DebugCheatMode1(bool enable)
 	{
 	}
 
-	public void DebugCheatMode2(bool result)
+	public void DebugCheatMode2(bool enable)
 	{
 	}
 

@@ -15,7 +15,7 @@ public class MemoryCleaner : MonoBehaviour {
 	public Material		material;
 	private float		fadeTime;
 	private string		str;
-	private AsyncOperation	a;
+	private AsyncOperation	asyncOperation;
 	private int		pipIndex;
 	private float		nextPip;
 	private float		pipDeltaT;

@@ -177,11 +177,11 @@ public class PlayerProfile
 	/// <summary>
 	/// With no argument this records the intro as watched; pass false to record it as not watched.
 	/// </summary>
-	public static void WatchedIntro(bool result = true)
+	public static void WatchedIntro(bool watched = true)
 	{
 	}
 	
-	public static void WatchedCostume(bool result = true)
+	public static void WatchedCostume(bool watched = true)
 	{
 	}
 	
@@ -250,7 +250,7 @@ public class PlayerProfile
 	{
 	}
 	
-	private static void EnableNotifications(bool result)
+	private static void EnableNotifications(bool enable)
 	{
 	}
 	

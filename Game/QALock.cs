@@ -23,7 +23,7 @@ public class QALock : MonoBehaviour
 	{
 	}
 	
-	void OnApplicationPause (bool result)
+	void OnApplicationPause (bool paused)
 	{
 	}
 	

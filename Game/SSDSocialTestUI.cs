@@ -17,11 +17,11 @@ public class SSDSocialTestUI : MonoBehaviour
 	{
 	}
 
-	public void FakeValidatedRequests(int num)
+	public void FakeValidatedRequests(int count)
 	{
 	}
 	
-	public void FakeHelpRequests(int num)
+	public void FakeHelpRequests(int count)
 	{
 	}
 

@@ -145,7 +145,7 @@ public class TranslateCandy : MonoBehaviour
 	/// <summary>
 	/// Takes the other candy as its source argument.
 	/// </summary>
-	public void CopyWaypoints(TranslateCandy a)
+	public void CopyWaypoints(TranslateCandy source)
 	{
 	}
 }

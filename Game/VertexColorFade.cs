@@ -23,7 +23,7 @@ public class VertexColorFade : MonoBehaviour
 	{
 	}
 	
-	public void FadeIn(bool result)
+	public void FadeIn(bool fadeIn)
 	{
 	}
 	

@@ -58,7 +58,7 @@ public class WarpText : MonoBehaviour
 	{
 	}
 	
-	private void SetEnable(bool result)
+	private void SetEnable(bool enable)
 	{
 	}
 }

@@ -40,7 +40,7 @@ public class SKProduct : Foundation.NSObject {
       // Currency symbol plus the price fixed to two decimals, so 0.99 becomes "$0.99" where the
       // symbol is "$". Two decimals are forced even where the currency uses none, and the symbol
       // always goes before the number.
-      return priceLocale.objectForKey(Foundation.NSLocale.currencySymbol) + ((decimal) price).ToString("f2");
+      return priceLocale.objectForKey(Foundation.NSLocale.currencySymbol) + price.ToString("f2");
     }
   }
 
